@@ -1364,7 +1364,7 @@ namespace WMI_Explorer
 		
 		private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (!(bool)tabControl.SelectedTab.Tag)
+			if (tabControl.SelectedTab.Tag is bool && !(bool)tabControl.SelectedTab.Tag)
 			{
 				AppelChargementDetails();			
 			}
@@ -1372,6 +1372,7 @@ namespace WMI_Explorer
 
 		private void listBox_Methodes_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if (listBox_Methodes.SelectedIndex == -1) return;
 			MethodDataCollection mdata = (MethodDataCollection)listBox_Methodes.Tag;
 
 			ChargementMethodesDonnees(mdata[(string)listBox_Methodes.SelectedItem]);
@@ -1380,6 +1381,7 @@ namespace WMI_Explorer
 
 		private void listBox_Instances_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if (listBox_Instances.SelectedIndex == -1) return;
 			ArrayList list = (ArrayList)listBox_Instances.Tag;
 			
 			ChargementInstancesDonnees((ManagementObject)list[listBox_Instances.SelectedIndex]);
