@@ -64,7 +64,7 @@ namespace WMI_Explorer
 		private TabControl tabControl_Methodes;
 		private TabPage tabPage_Methodes_Parameters;
 		private GroupBox groupBox_Parameters_In;
-		private GroupBox groupBox_Parameters_Oup;
+		private GroupBox groupBox_Parameters_Out;
 		private Splitter splitter_Parameters;
 		private ListView listView_Methodes_InParameters;
 		private ListView listView_Methodes_OutParameters;
@@ -75,8 +75,8 @@ namespace WMI_Explorer
 		private ListView listView_Methodes_Qualifiers;
 		private ListBox listBox_Instances;
 		private Splitter splitter_Instances;
-		private ColumnHeader columnHeader1;
-		private ColumnHeader columnHeader2;
+		private ColumnHeader columnHeader_Instances_Name;
+		private ColumnHeader columnHeader_Instances_Value;
 		private ListView listView_Instances;
 		private ContextMenu contextMenu_Classes;
 		private MenuItem menuItem_Classes_Generer;
@@ -170,7 +170,7 @@ namespace WMI_Explorer
 			this.tabControl_Methodes = new TabControl();
 			this.tabPage_Methodes_Parameters = new TabPage();
 			this.splitter_Parameters = new Splitter();
-			this.groupBox_Parameters_Oup = new GroupBox();
+			this.groupBox_Parameters_Out = new GroupBox();
 			this.listView_Methodes_OutParameters = new ListView();
 			this.columnHeader_Methodes_OutParameters_Name = new ColumnHeader();
 			this.columnHeader_Methodes_OutParameters_Type = new ColumnHeader();
@@ -195,8 +195,8 @@ namespace WMI_Explorer
 			this.listBox_Methodes = new ListBox();
 			this.tabPage_Instances = new TabPage();
 			this.listView_Instances = new System.Windows.Forms.ListView();
-			this.columnHeader1 = new ColumnHeader();
-			this.columnHeader2 = new ColumnHeader();
+			this.columnHeader_Instances_Name = new ColumnHeader();
+			this.columnHeader_Instances_Value = new ColumnHeader();
 			this.splitter_Instances = new Splitter();
 			this.listBox_Instances = new ListBox();
 			this.statusBar = new System.Windows.Forms.StatusBar();
@@ -209,7 +209,7 @@ namespace WMI_Explorer
 			this.panel_Methodes.SuspendLayout();
 			this.tabControl_Methodes.SuspendLayout();
 			this.tabPage_Methodes_Parameters.SuspendLayout();
-			this.groupBox_Parameters_Oup.SuspendLayout();
+			this.groupBox_Parameters_Out.SuspendLayout();
 			this.groupBox_Parameters_In.SuspendLayout();
 			this.tabPage_Methodes_Qualifiers.SuspendLayout();
 			this.tabPage_Instances.SuspendLayout();
@@ -623,7 +623,7 @@ namespace WMI_Explorer
 			// tabPage_Methodes_Parameters
 			// 
 			this.tabPage_Methodes_Parameters.Controls.Add(this.splitter_Parameters);
-			this.tabPage_Methodes_Parameters.Controls.Add(this.groupBox_Parameters_Oup);
+			this.tabPage_Methodes_Parameters.Controls.Add(this.groupBox_Parameters_Out);
 			this.tabPage_Methodes_Parameters.Controls.Add(this.groupBox_Parameters_In);
 			this.tabPage_Methodes_Parameters.Location = new System.Drawing.Point(4, 22);
 			this.tabPage_Methodes_Parameters.Name = "tabPage_Methodes_Parameters";
@@ -640,16 +640,16 @@ namespace WMI_Explorer
 			this.splitter_Parameters.TabStop = false;
 			this.splitter_Parameters.Visible = false;
 			// 
-			// groupBox_Parameters_Oup
+			// groupBox_Parameters_Out
 			// 
-			this.groupBox_Parameters_Oup.Controls.Add(this.listView_Methodes_OutParameters);
-			this.groupBox_Parameters_Oup.Dock = DockStyle.Fill;
-			this.groupBox_Parameters_Oup.Location = new System.Drawing.Point(320, 0);
-			this.groupBox_Parameters_Oup.Name = "groupBox_Parameters_Oup";
-			this.groupBox_Parameters_Oup.Size = new System.Drawing.Size(313, 119);
-			this.groupBox_Parameters_Oup.TabIndex = 1;
-			this.groupBox_Parameters_Oup.TabStop = false;
-			this.groupBox_Parameters_Oup.Text = "OutParameters";
+			this.groupBox_Parameters_Out.Controls.Add(this.listView_Methodes_OutParameters);
+			this.groupBox_Parameters_Out.Dock = DockStyle.Fill;
+			this.groupBox_Parameters_Out.Location = new System.Drawing.Point(320, 0);
+			this.groupBox_Parameters_Out.Name = "groupBox_Parameters_Out";
+			this.groupBox_Parameters_Out.Size = new System.Drawing.Size(313, 119);
+			this.groupBox_Parameters_Out.TabIndex = 1;
+			this.groupBox_Parameters_Out.TabStop = false;
+			this.groupBox_Parameters_Out.Text = "OutParameters";
 			// 
 			// listView_Methodes_OutParameters
 			// 
@@ -854,8 +854,8 @@ namespace WMI_Explorer
 			// listView_Instances
 			// 
 			this.listView_Instances.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-																								 this.columnHeader1,
-																								 this.columnHeader2});
+																								 this.columnHeader_Instances_Name,
+																								 this.columnHeader_Instances_Value});
 			this.listView_Instances.Dock = DockStyle.Fill;
 			this.listView_Instances.FullRowSelect = true;
 			this.listView_Instances.HeaderStyle = ColumnHeaderStyle.Nonclickable;
@@ -866,15 +866,15 @@ namespace WMI_Explorer
 			this.listView_Instances.UseCompatibleStateImageBehavior = false;
 			this.listView_Instances.View = System.Windows.Forms.View.Details;
 			// 
-			// columnHeader1
+			// columnHeader_Instances_Name
 			// 
-			this.columnHeader1.Text = "Name";
-			this.columnHeader1.Width = 200;
+			this.columnHeader_Instances_Name.Text = "Name";
+			this.columnHeader_Instances_Name.Width = 200;
 			// 
-			// columnHeader2
+			// columnHeader_Instances_Value
 			// 
-			this.columnHeader2.Text = "Value";
-			this.columnHeader2.Width = 484;
+			this.columnHeader_Instances_Value.Text = "Value";
+			this.columnHeader_Instances_Value.Width = 484;
 			this.listView_Instances.DoubleClick += new System.EventHandler(this.listView_DoubleClick);
 			// 
 			// splitter_Instances
@@ -927,7 +927,7 @@ namespace WMI_Explorer
 			this.panel_Methodes.PerformLayout();
 			this.tabControl_Methodes.ResumeLayout(false);
 			this.tabPage_Methodes_Parameters.ResumeLayout(false);
-			this.groupBox_Parameters_Oup.ResumeLayout(false);
+			this.groupBox_Parameters_Out.ResumeLayout(false);
 			this.groupBox_Parameters_In.ResumeLayout(false);
 			this.tabPage_Methodes_Qualifiers.ResumeLayout(false);
 			this.tabPage_Instances.ResumeLayout(false);
