@@ -1040,8 +1040,6 @@ namespace WMI_Explorer
 
 		private void ChargementProprietesSysteme(ManagementClass classe)
 		{
-			bool b_tmp = true;
-
 			listView_ProprietesSysteme.BeginUpdate();
 
 			ListViewItem lvi;
@@ -1057,10 +1055,10 @@ namespace WMI_Explorer
 				lvi.SubItems.Add(pdata.Type.ToString());
 
 				if (!pdata.IsArray) lvi.SubItems.Add("No");
-				else if (pdata.IsArray == b_tmp) lvi.SubItems.Add("Yes");
+				else lvi.SubItems.Add("Yes");
 
 				if (!pdata.IsLocal) lvi.SubItems.Add("No");
-				else if (pdata.IsLocal == b_tmp) lvi.SubItems.Add("Yes");
+				else lvi.SubItems.Add("Yes");
 
 				try
 				{
@@ -1102,8 +1100,6 @@ namespace WMI_Explorer
 
 		private void ChargementProprietes(ManagementClass classe)
 		{
-			bool b_tmp = true;
-
 			listView_Proprietes.BeginUpdate();
 
 			ListViewItem lvi;
@@ -1118,11 +1114,11 @@ namespace WMI_Explorer
 				lvi.SubItems.Add(pdata.Type.ToString());
 
 				if (!pdata.IsArray) lvi.SubItems.Add("No");
-				else if (pdata.IsArray == b_tmp) lvi.SubItems.Add("Yes");
+				else lvi.SubItems.Add("Yes");
 
 
 				if (!pdata.IsLocal) lvi.SubItems.Add("No");
-				else if (pdata.IsLocal == b_tmp) lvi.SubItems.Add("Yes");
+				else lvi.SubItems.Add("Yes");
 
 				try
 				{
@@ -1354,8 +1350,7 @@ namespace WMI_Explorer
 
 			if (lv.SelectedItems.Count != 0)
 			{
-				PropertyData pdata;
-				pdata = (PropertyData)lv.SelectedItems[0].Tag ;
+				PropertyData pdata = (PropertyData)lv.SelectedItems[0].Tag;
 
 				FormProprietesDetails form = new FormProprietesDetails(pdata);
 				form.ShowDialog();
