@@ -999,14 +999,11 @@ namespace WMI_Explorer
 
 					listView_Classes.Items.Add(item);
 				}
-				{
-					ListViewItem[] items = new ListViewItem[listView_Classes.Items.Count];
-					{
-						int i = 0;
-						foreach (ListViewItem item2 in listView_Classes.Items)	items[i++] = item2;
-						node.Tag = items;
-					}
-				}
+
+				ListViewItem[] items = new ListViewItem[listView_Classes.Items.Count];
+				int i = 0;
+				foreach (ListViewItem item2 in listView_Classes.Items)	items[i++] = item2;
+				node.Tag = items;
 			}
 
 			columnHeader_Classes___Class.Width = -1;
